@@ -34,10 +34,8 @@ namespace System.Windows.Controls
 
         public IEnumerable ItemsSource
         {
-            get;
             set
             {
-                field = value;
                 Rows.Clear();
                 foreach (var item in value)
                 {
