@@ -84,8 +84,7 @@ namespace PagingApp
             if (stk != null)
             {
                 stk.Children.Clear();
-                int totalPageButton;
-                totalPageButton = Convert.ToInt32(Math.Ceiling((double)TotalRow / (double)ChunkSize));
+                int totalPageButton = Convert.ToInt32(Math.Ceiling((double)TotalRow / ChunkSize));
                 for (int i = _current_page; i <= totalPageButton; i++)
                 {
                     var btn = new Button()
