@@ -53,7 +53,7 @@ namespace PagingApp
         {
 
             int startFrom = (pageNumber - 1) * ChunkSize + 1;
-            List<Employee> dt = new List<Employee>();
+            List<Employee> employees = new List<Employee>();
             for (int i = startFrom; i < startFrom + ChunkSize; i++)
             {
                 if (i > TotalRow) break;
@@ -62,9 +62,9 @@ namespace PagingApp
                 Emp.Name = "Employee_" + i;
                 Emp.Dept = "IT";
                 Emp.Address = "Bangladesh";
-                dt.Add(Emp);
+                employees.Add(Emp);
             }
-            return dt;
+            return employees;
         }
         #endregion
         #region DataGrid Event
